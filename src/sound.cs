@@ -19,6 +19,10 @@ private static int numberOfSounds = 66;
 /// doSound then plays nothing.
 /// </summary>
 private int[] impactRef = new int[] {22,23,24,-1,25,-1,26,-1,27,28,29,30,31,32,33,34,-1,-1,35,36,37,38,39,40};
+/// <summary>
+/// Maps a weapon number to its launch clip index; weapons 16 and 17 have no launch sound.
+/// </summary>
+private int[] launchRef = new int[] {0,1,2,3,4,5,6,7,8,9,10,11,12,13,14,15,-1,-1,16,17,18,19,20,21};
 public static sound soundObject;
 
 /// <summary>
@@ -41,8 +45,7 @@ audiosources[12].clip = Resources.Load<AudioClip>("sounds/launch_w12");
 audiosources[13].clip = Resources.Load<AudioClip>("sounds/launch_w13");
 audiosources[14].clip = Resources.Load<AudioClip>("sounds/launch_w14");
 audiosources[15].clip = Resources.Load<AudioClip>("sounds/launch_w15");
-// Launch clips 16 to 21 hold files w18 to w23, so from 16 on a launch index is not the file
-// number.
+// Launch clips 16 to 21 hold files w18 to w23; launchRef maps weapons 18 to 23 onto them.
 audiosources[16].clip = Resources.Load<AudioClip>("sounds/launch_w18");
 audiosources[17].clip = Resources.Load<AudioClip>("sounds/launch_w19");
 audiosources[18].clip = Resources.Load<AudioClip>("sounds/launch_w20");
@@ -120,7 +123,7 @@ if (!soundOn){return;}
 int clip=-1;
 float distFactor=1.0f;
 if (kind=="launch"){
-clip=n;
+clip=soundObject.launchRef[n];
 }
 if (kind=="impact"){
 clip=soundObject.impactRef[n];

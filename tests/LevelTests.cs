@@ -67,6 +67,15 @@ public class LevelTests : GameTest {
 	}
 
 	[Fact]
+	public void LaunchSoundsMatchTheirWeapons() {
+		Game.Start();
+		foreach (int n in new int[] {0, 5, 15, 18, 19, 20, 21, 22, 23}) {
+			sound.doSound("launch", n, 0f, 0f, 0.02f);
+			Assert.Equal("launch_w" + n, AudioListener.played[AudioListener.played.Count - 1].clip);
+		}
+	}
+
+	[Fact]
 	public void PoolsHandOutAndTakeBackPacked() {
 		Game.Start();
 		GameObject a = weapons.getProjInst(0, "proj");
