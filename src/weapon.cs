@@ -513,15 +513,15 @@ public class weapon {
 	}
 	
 	/// <summary>
-	/// Copies the live state of w into this instance. The AOE radius is scaled by w_lvl, but the
-	/// force always adds exactly one level bonus, whatever w_lvl is.
+	/// Copies the live state of w into this instance. The AOE radius and force are both scaled by
+	/// w_lvl.
 	/// </summary>
 	public void copy_weapon (int w_lvl, weapon w) {
 		this.projectileLifetime = w.projectileLifetime;
 		this.damageCalculated = w.damageCalculated;
 		this.number = w.number;
 		this.aoeRadius = w.aoeRadius + (w_lvl) * w.aoeRadiusLevelBonus;
-		this.aoeForce = w.aoeForce + w.aoeForceLevelBonus;
+		this.aoeForce = w.aoeForce + (w_lvl) * w.aoeForceLevelBonus;
 		this.slowing = w.slowing;
 	}
 

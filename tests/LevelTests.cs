@@ -140,6 +140,17 @@ public class LevelTests : GameTest {
 	}
 
 	[Fact]
+	public void AnAreaBlastsForceGrowsWithTheWeaponLevel() {
+		weapon shot = new weapon(0);
+		shot.copy_weapon(0, new weapon(12));
+		Assert.Equal(30f, shot.aoeForce);
+		Assert.Equal(2f, shot.aoeRadius);
+		shot.copy_weapon(3, new weapon(12));
+		Assert.Equal(36f, shot.aoeForce);
+		Assert.Equal(2.6f, shot.aoeRadius, 4);
+	}
+
+	[Fact]
 	public void EnemyShotsPassTheirOwnSideAndHitThePlayer() {
 		PlayFirstLevel();
 		Do("tap 360 640");
