@@ -615,6 +615,7 @@ public class gui {
 				// Starting a new game erases every PlayerPrefs key, including the saved sound and
 				// music settings.
 				PlayerPrefs.DeleteAll();
+				GameCamera.setInitialPlayerStats();
 				sound.doSound("gui_menu_buttons",0,0,0,guiSoundVol);
 				levels.menuState = 3;
 				music.musicObject.doMusic("0");

@@ -59,6 +59,20 @@ public class BetweenLevelsTests : GameTest {
 	}
 
 	[Fact]
+	public void StartNewGameForgetsTheLastGame() {
+		SavedGame(2, 500, 1);
+		Game.Start();
+		Do("click Continue", "click Go!", "click Go!");
+		Player.damage(1000f);
+		Do("wait 4.2", "click Back to menu");
+		Assert.Contains("Hey, baby!", Do("click Start new game"));
+		Assert.Equal(0, levels.level);
+		Assert.Equal(0, levels.score);
+		Assert.Equal(0, Player.weapon_main);
+		Assert.Equal(-1, Player.weaponLevels[1]);
+	}
+
+	[Fact]
 	public void TheArmorySellsUpgradesAndInstallsWeapons() {
 		SavedGame(1, 500, 1);
 		Game.Start();
