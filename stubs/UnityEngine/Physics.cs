@@ -121,7 +121,7 @@ namespace UnityEngine {
 		/// pair of colliders, on layers that collide, that began to touch in this step.
 		/// </summary>
 		internal static void Step() {
-			foreach (GameObject go in EngineLoop.ActiveObjects().ToArray()) {
+			foreach (GameObject go in EngineLoop.ActiveObjects()) {
 				Rigidbody rb = go.GetComponent<Rigidbody>();
 				if (rb != null) {
 					rb.Move(Time.fixedDeltaTime);
@@ -153,7 +153,7 @@ namespace UnityEngine {
 		}
 
 		static void Collide(GameObject target, GameObject other) {
-			foreach (Component c in target.components.ToArray()) {
+			foreach (Component c in target.components) {
 				MonoBehaviour b = c as MonoBehaviour;
 				Action<Collision> call = b != null ? b.Message<Action<Collision>>("OnCollisionEnter") : null;
 				if (call != null) {
