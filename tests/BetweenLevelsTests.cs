@@ -59,17 +59,23 @@ public class BetweenLevelsTests : GameTest {
 	}
 
 	[Fact]
-	public void StartNewGameForgetsTheLastGame() {
+	public void StartNewGameForgetsTheLastGameAndOpensTheFirstCutscene() {
 		SavedGame(2, 500, 1);
 		Game.Start();
 		Do("click Continue", "click Go!", "click Go!");
 		Player.damage(1000f);
 		Do("wait 4.2", "click Back to menu");
-		Assert.Contains("Hey, baby!", Do("click Start new game"));
-		Assert.Equal(0, levels.level);
+		string cutscene = Do("click Start new game");
+		Assert.Contains("Hey, baby!", cutscene);
+		Assert.Contains("box portrait_billy", cutscene);
+		Assert.Contains("box portrait_operator", cutscene);
+		Assert.False(PlayerPrefs.HasKey("level"));
 		Assert.Equal(0, levels.score);
 		Assert.Equal(0, Player.weapon_main);
 		Assert.Equal(-1, Player.weaponLevels[1]);
+		Do("click Go!");
+		Assert.Equal(1, levels.menuState);
+		Assert.Equal(0, levels.level);
 	}
 
 	[Fact]

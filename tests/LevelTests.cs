@@ -108,7 +108,7 @@ public class LevelTests : GameTest {
 	}
 
 	[Fact]
-	public void TheShieldTakesDamageBeforeTheHull() {
+	public void TheShieldTakesDamageBeforeTheHullAndRegenerates() {
 		PlayFirstLevel();
 		Player.damage(50f);
 		Assert.Equal(46f / 96f, Player.getShieldFraction(), 3);
@@ -119,6 +119,7 @@ public class LevelTests : GameTest {
 		Player.damage(80f);
 		Do("wait 0.1");
 		Assert.False(Ship.playerDestroyed);
+		Assert.InRange(Player.getShieldFraction() * 96f, 0.5f, 0.6f);
 		Player.damage(2f);
 		Do("wait 0.1");
 		Assert.True(Ship.playerDestroyed);
