@@ -81,10 +81,8 @@ public static class Game {
 			Frames(Mathf.RoundToInt(Number(words[1]) / EngineLoop.frameTime));
 			break;
 		case "scene":
-			List<GameObject> listed = new List<GameObject>();
 			foreach (Component c in UnityEngine.Object.FindObjectsOfType<Component>()) {
-				if ((c is Collider || c is timed_kill_imp) && c.transform.parent == null && !listed.Contains(c.gameObject)) {
-					listed.Add(c.gameObject);
+				if (c is Collider || c is timed_kill_imp) {
 					Ship ship = c.GetComponent<Ship>();
 					o.AppendFormat(CultureInfo.InvariantCulture, "{0} x {1:0.00} z {2:0.00}{3}\n", c.name, c.transform.position.x, c.transform.position.z,
 						ship != null ? string.Format(CultureInfo.InvariantCulture, " hp {0:0.##}", ship.hp) : "");

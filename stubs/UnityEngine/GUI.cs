@@ -103,11 +103,10 @@ namespace UnityEngine {
 			if (modalDrawn && !insideWindow) {
 				return false;
 			}
-			bool hit = pendingClick != null && (pendingClick == d.text || pendingClick == d.texture);
-			if (pendingTap.HasValue) {
-				Vector3 p = pendingTap.Value;
-				hit = p.x >= d.rect.x && p.y >= d.rect.y && p.x <= d.rect.x + d.rect.width && p.y <= d.rect.y + d.rect.height;
-			}
+			Vector3 p = pendingTap.GetValueOrDefault();
+			bool hit = pendingTap.HasValue
+				? p.x >= d.rect.x && p.y >= d.rect.y && p.x <= d.rect.x + d.rect.width && p.y <= d.rect.y + d.rect.height
+				: pendingClick != null && (pendingClick == d.text || pendingClick == d.texture);
 			if (hit) {
 				pendingClick = null;
 				pendingTap = null;
