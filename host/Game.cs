@@ -23,8 +23,7 @@ public static class Game {
 	}
 
 	static void ResetStatics() {
-		bool first = firstStatics == null;
-		if (first) {
+		if (firstStatics == null) {
 			firstStatics = new Dictionary<FieldInfo, object>();
 			foreach (Type t in typeof(GameCamera).Assembly.GetTypes()) {
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)) {
