@@ -96,8 +96,6 @@ namespace UnityEngine {
 			}
 			return dir * (cm + Mathf.Clamp(tm - cm, -maxMagnitudeDelta, maxMagnitudeDelta));
 		}
-
-		public override string ToString() { return string.Format("({0:0.00}, {1:0.00}, {2:0.00})", x, y, z); }
 	}
 
 	public struct Quaternion {
