@@ -180,10 +180,10 @@ public class beamHandler : MonoBehaviour {
 	/// for pointy mode.
 	/// </summary>
 	public void shoot(float dmg,float dur,string w,int m){
-		// Beams longer than 0.11 s hit every physics step, so dmg is treated as per second and
-		// scaled per step; e.g. 50 with a 0.02 step gives 1 per step. Shorter shots keep dmg as a
-		// single-hit amount.
-		if(dur>0.11){
+		// Ray beams longer than 0.11 s hit every physics step, so dmg is treated as per second and
+		// scaled per step; e.g. 50 with a 0.02 step gives 1 per step. Shorter shots and pointy
+		// mode, which hits only once, keep dmg as a single-hit amount.
+		if(dur>0.11 && m==-1){
 			dmg*=Time.fixedDeltaTime;
 		}
 		if(w=="wMain"){

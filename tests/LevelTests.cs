@@ -166,6 +166,17 @@ public class LevelTests : GameTest {
 	}
 
 	[Fact]
+	public void APointyBeamHitsOnceWithItsWholeDamage() {
+		PlayFirstLevel();
+		Do("tap 360 640");
+		GameObject player = GameCamera.playerGO;
+		Ship target = Spawn(2, X(player), Z(player) + 3f, "0");
+		player.GetComponent<beamHandler>().shoot(10f, 0.5f, "wMain", Player.enemyMask());
+		Do("wait 0.5");
+		Assert.Equal(13f, target.hp, 3);
+	}
+
+	[Fact]
 	public void APickedUpPowerupRaisesItsWeaponAndMakesItMain() {
 		PlayFirstLevel();
 		Do("tap 360 640");
