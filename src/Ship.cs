@@ -1085,12 +1085,12 @@ public class Ship : MonoBehaviour {
 		// Pickups cannot be damaged.
 		if (powerup >= 0) {return;}
 		// Shield absorbs first and only the excess reaches hp. With shield 10, hp 50 and amount
-		// 30, shield becomes 0 and hp 30. Only damage strictly greater than the remaining hp
-		// destroys; an exact hit leaves hp at 0 without calling predestroy.
+		// 30, shield becomes 0 and hp 30. Damage that reaches or passes the remaining hp
+		// destroys.
 		if (amount > shield) {
 			amount -= shield;
 			shield = 0;
-			if (amount > hp) {
+			if (amount >= hp) {
 				hp = 0;
 				predestroy(true);
 			}

@@ -319,10 +319,11 @@ public class movingBehaviors : MonoBehaviour {
 				middleX /= overlapped.Length;
 				
 				if (Mathf.Abs(transform.position.x - middleX) < 3.0f) {
-					v.x += 0.07f * (3.0f - Mathf.Abs(transform.position.x - middleX));
+					float push = 0.07f * (3.0f - Mathf.Abs(transform.position.x - middleX));
 					if (transform.position.x - middleX < 0.0f) {
-						v.x *= -1.0f;
+						push *= -1.0f;
 					}
+					v.x += push;
 				}
 			}
 		}
@@ -555,8 +556,8 @@ public class movingBehaviors : MonoBehaviour {
 		}
 		
 		if (bossMoveState == 6) {
-			temp = Random.Range(1, 4);
-			if (temp == 1) { temp = 0; }
+			temp = Random.Range(3, 6);
+			if (temp == 3) { temp = 1; }
 		}
 		
 		return temp;

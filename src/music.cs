@@ -158,6 +158,7 @@ public class music : MonoBehaviour {
 	
 	public void stopMusic() {
 		state = "ending";
+		nextTrack = -1;
 	}
 	
 	void Update() {

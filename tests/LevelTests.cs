@@ -116,7 +116,7 @@ public class LevelTests : GameTest {
 		Player.damage(66f);
 		Assert.Equal(0f, Player.getShieldFraction());
 		Assert.Equal(0.8f, Player.getHpFraction(), 3);
-		Player.damage(80f);
+		Player.damage(79f);
 		Do("wait 0.1");
 		Assert.False(Ship.playerDestroyed);
 		Assert.InRange(Player.getShieldFraction() * 96f, 0.5f, 0.6f);
