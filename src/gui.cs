@@ -504,9 +504,9 @@ public class gui {
 			Application.Quit();
 		}
 		if(GUI.Button(new Rect(375,147,300,72),"Back to game",styleUpgConfirm)){//back
-			// Resuming restores normal time after the quit prompt, and the negative sleepTimeout
-			// keeps the screen from dimming during play.
-			Screen.sleepTimeout = -1;
+			// Resuming restores normal time after the quit prompt and keeps the screen from
+			// dimming during play.
+			Screen.sleepTimeout = SleepTimeout.NeverSleep;
 			confirmQuitWindow = false;
 			Time.timeScale = 1;
 		}
@@ -640,7 +640,7 @@ public class gui {
 			}
 			if(GUI.Button(menuRects[5],"Quit",style0)){
 				levels.menu_ship.SetActive(false);
-				Screen.sleepTimeout = -2;
+				Screen.sleepTimeout = SleepTimeout.SystemSetting;
 				sound.doSound("gui_menu_buttons",0,0,0,guiSoundVol);
 				Application.Quit();
 			}
