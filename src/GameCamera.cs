@@ -76,9 +76,9 @@ public class GameCamera : MonoBehaviour {
 		float desiredRatio=w/h;
 		// The ratio is height over width while the target is 1280/720, so the letterbox assumes a
 		// portrait screen; e.g. 1920x1080 gives 1.78 against 1.78 and a full viewport.
-		float currentRatio=(float)Screen.height/(float)Screen.width;
+		float currentRatio=(float)Screen.height/Screen.width;
 	
-		Camera.main.orthographicSize=(float)size;
+		Camera.main.orthographicSize=size;
 	
 		Rect cr=Camera.main.rect;
 		if(currentRatio>desiredRatio){

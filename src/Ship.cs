@@ -1066,11 +1066,11 @@ public class Ship : MonoBehaviour {
 	/// Both shield regen and max shield use upgrade slot 4. With 2 upgrades, regen is 4.8 * 1.66 ≈
 	/// 7.97 per second.
 	/// </summary>
-	private float getShieldRegen(){return shieldRegen * (1.0f + shieldRegenBonus * (float)shipUpgrades [4]);}
+	private float getShieldRegen(){return shieldRegen * (1.0f + shieldRegenBonus * shipUpgrades [4]);}
 	/// <summary>
 	/// With 3 energy upgrades, regen is 6 * 2.2 = 13.2 per second.
 	/// </summary>
-	private float getEnergyRegen(){return energyRegen * (1.0f + energyRegenBonus * (float)shipUpgrades[3]);}
+	private float getEnergyRegen(){return energyRegen * (1.0f + energyRegenBonus * shipUpgrades[3]);}
 
 	// For gui fractions
 	public float getHpFraction(){return hp / hpMax;}

@@ -479,13 +479,13 @@ public class gui {
 	void confirmWindowFunction(int windowID){
 		// upgLevels[upgN]+1 is the level being bought; upgN must already be set by the armory
 		// click that opened this window.
-		string confirmString = "Upgrade " + upgNames[upgN].ToString() + " \n to level " + (upgLevels[upgN]+1).ToString() + " for " + upgCosts[upgN].ToString() + " credits?";
+		string confirmString = "Upgrade " + upgNames[upgN] + " \n to level " + (upgLevels[upgN]+1).ToString() + " for " + upgCosts[upgN].ToString() + " credits?";
 		GUI.Label(new Rect(25,25,650,97),confirmString,styleUpgConfirmText);
 
 		if(GUI.Button(new Rect(25,147,300,72),"Yes",styleUpgConfirm)){//yes
 			makeUpgrade();
 			// Read after makeUpgrade has refreshed upgLevels, so this shows the new level.
-			upgMessage = upgNames[upgN].ToString()+" upgraded to level " + upgLevels[upgN].ToString() ;
+			upgMessage = upgNames[upgN]+" upgraded to level " + upgLevels[upgN].ToString() ;
 			upgMessageTimer = 3f;
 			confirmUpgradeWindow = false;
 			sound.doSound("bonus_pickup",0,0,0,guiSoundVol);
@@ -567,7 +567,7 @@ public class gui {
 		Vector3 offset = Vector3.zero;
 		
 		float aspectRatio = screenWidth / screenHeight;
-		float aspectPhone = (float)Screen.width / (float)Screen.height;
+		float aspectPhone = (float)Screen.width / Screen.height;
 		
 		if(aspectPhone > aspectRatio){//phone is wider than 9:16, black bars at sides
 			scale.y = Screen.height / screenHeight;
@@ -918,9 +918,9 @@ public class gui {
 			GUI.Label(helpRect,helpText1,styleHelp);//text
 			// Bar textures drawn beside the help lines for energy, shield and health; y values
 			// line up with those lines in helpText1.
-			GUI.DrawTexture(new Rect(20,566,100,20),style1.normal.background as Texture);
-			GUI.DrawTexture(new Rect(20,688,100,20),style2.normal.background as Texture);
-			GUI.DrawTexture(new Rect(20,810,100,20),style3.normal.background as Texture);
+			GUI.DrawTexture(new Rect(20,566,100,20),style1.normal.background);
+			GUI.DrawTexture(new Rect(20,688,100,20),style2.normal.background);
+			GUI.DrawTexture(new Rect(20,810,100,20),style3.normal.background);
 			
 			if(GUI.Button(new Rect(444,1127,256,128),"Got it",styleUpgGo)){//next button
 				sound.doSound("gui_button_click",0,0,0,guiSoundVol);
@@ -931,9 +931,9 @@ public class gui {
 			GUI.Label(helpRect,helpText2,styleHelp);//text
 			// Example images of the upgrade arrow and the install button, with a weapon icon
 			// inset, beside the armory lines of helpText2.
-			GUI.DrawTexture(new Rect(20,904,64,64),styleUpgArrow.normal.background as Texture);
-			GUI.DrawTexture(new Rect(20,990,64,64),styleUpgButton.normal.background as Texture);
-			GUI.DrawTexture(new Rect(32,1002,40,40),icons[0] as Texture);
+			GUI.DrawTexture(new Rect(20,904,64,64),styleUpgArrow.normal.background);
+			GUI.DrawTexture(new Rect(20,990,64,64),styleUpgButton.normal.background);
+			GUI.DrawTexture(new Rect(32,1002,40,40),icons[0]);
 			if(GUI.Button(new Rect(444,1127,256,128),"Got it",styleUpgGo)){//back to menu
 				goMainMenu();
 			}

@@ -2371,7 +2371,7 @@ public class levels : MonoBehaviour {
 		
 		// The background cycles every four levels. For example, level 5 repeats to 1 and uses
 		// bg_plane_1.
-		bgPlanes[Mathf.RoundToInt(Mathf.Repeat((float)level,4))].SetActive(true);
+		bgPlanes[Mathf.RoundToInt(Mathf.Repeat(level,4))].SetActive(true);
 	}
 	
 	/// <summary>

@@ -560,7 +560,7 @@ public class weapon {
 				// Full cooldown shrinks geometrically with level: delay * delayLevelBonus^level.
 				// For example, weapon 23 at level 2 gives 1.35 * 0.95^2 = 1.218 s before jitter.
 				// The default delayLevelBonus of 1 leaves the delay the same at every level.
-				del = delay * Mathf.Pow(delayLevelBonus,w_lvl);;
+				del = delay * Mathf.Pow(delayLevelBonus,w_lvl);
 			}
 		} else {
 			del = delay * Mathf.Pow(delayLevelBonus,w_lvl);
@@ -617,7 +617,7 @@ public class weapon {
 			
 			// Projectile count grows by nProjectilesLevelBonus per level. For example, weapon 1 at
 			// level 2 gives 2 + 1*2 = 4 projectiles.
-			int num = (int)nProjectiles + nProjectilesLevelBonus * w_lvl;
+			int num = nProjectiles + nProjectilesLevelBonus * w_lvl;
 			// Half the total side-by-side span, so the row of projectiles is centred on the
 			// muzzle.
 			float width = 0.5f* (num - 1) * projectileWidth;
@@ -667,7 +667,7 @@ public class weapon {
 			
 					
 				proj.transform.rotation = Quaternion.Euler(0,i * da - ang,0f) * r;	
-				proj.transform.position = rpStart + r * Vector3.right * ((float)i) * projectileWidth;
+				proj.transform.position = rpStart + r * Vector3.right * i * projectileWidth;
 				// The last argument is true only for weapon 6.
 				proj.GetComponent<Ship>().initProj(w_lvl,this,Quaternion.Euler(0,i * da - ang,0f) * r * Vector3.forward * (speed + speedLevelBonus * w_lvl),(number == 6));
 				// Mass is set on every pooled instance, because a reused object may still hold
@@ -737,7 +737,7 @@ public class weapon {
 				r = Quaternion.Euler(0,Random.Range(-180,180),0);
 			}
 			
-			int num = (int)nProjectiles + nProjectilesLevelBonus * w_lvl;
+			int num = nProjectiles + nProjectilesLevelBonus * w_lvl;
 			float width = 0.5f* (num - 1) * projectileWidth;
 			
 			float ang = 0.5f*(fanAngle + w_lvl * fanAngleLevelBonus);
@@ -758,7 +758,7 @@ public class weapon {
 				}
 				
 				proj.transform.rotation = Quaternion.Euler(0,i * da - ang,0f) * r;	
-				proj.transform.position = rpStart + r * Vector3.right * ((float)i) * projectileWidth;
+				proj.transform.position = rpStart + r * Vector3.right * i * projectileWidth;
 				// The last argument is true only for weapons 11 and 23.
 				proj.GetComponent<Ship>().initProj(w_lvl,this,Quaternion.Euler(0,i * da - ang,0f) * r * Vector3.forward * (speed + speedLevelBonus * w_lvl),(number == 11 || number == 23));
 				proj.rigidbody.mass = mass;
