@@ -60,17 +60,15 @@ public class movingBehaviors : MonoBehaviour {
 			weapons.alternatingK *= -1;
 		}
 		
-		int i = 0;
 		// routeL must be between 2 and 5: route5 holds five points, and modes 11 and 12 read
 		// route5[routeIndex - 1] with routeIndex starting at 1.
-		for (i = 0; i < routeLength; i++) {
+		for (int i = 0; i < routeLength; i++) {
 			//считывание из массива
 			route5[i] = weapons.routes[pattN, i];
 			//изменение x
 			route5[i].x = route5[i].x * weapons.alternatingK;
 		}
 		
-		i = 0;
 		// Route points use y for the world z axis; the ship spawns on the first point.
 		transform.position = new Vector3(route5[0].x, 0, route5[0].y);
 	}
@@ -81,7 +79,6 @@ public class movingBehaviors : MonoBehaviour {
 		bossMoveState = 0;
 		bossAttackState = 0;
 		
-		int i = 0;
 		bossPoints = new Vector2[7] { new Vector2(0, 0.75f),
 			new Vector2(0, 0.3f), new Vector2(-0.8f, 0.93f),
 			new Vector2(0.8f, 0.93f), new Vector2(-0.8f, 0.1f),
@@ -93,7 +90,7 @@ public class movingBehaviors : MonoBehaviour {
 		boss1NextPoint.x *= -playArea.rect.x;
 		boss1NextPoint.y *= -playArea.rect.y;
 		
-		for (i = 0; i < bossPoints.Length; i++) {
+		for (int i = 0; i < bossPoints.Length; i++) {
 			bossPoints[i].x *= -playArea.rect.x;
 			bossPoints[i].y *= -playArea.rect.y;
 		}
@@ -167,10 +164,8 @@ public class movingBehaviors : MonoBehaviour {
 			// A zero targetPoint means no direction has been picked yet, so one is chosen at once.
 			if (subTimer <= 0.0f
 				|| targetPoint.magnitude == 0.0f) {
-				Vector3 temp = this.GetComponent<Ship>().player.transform.position -
-						this.transform.position;
-				
-				Vector3 t = temp.normalized;
+				Vector3 t = (this.GetComponent<Ship>().player.transform.position -
+						this.transform.position).normalized;
 				
 				// Heads for the player with up to 100 degrees of random deviation, chosen again
 				// every 0.5 to 1 s.
@@ -190,10 +185,8 @@ public class movingBehaviors : MonoBehaviour {
 		if (n == 5) {
 			if (subTimer <= 0.0f
 				|| targetPoint.magnitude == 0.0f) {
-				Vector3 temp = this.GetComponent<Ship>().player.transform.position -
-						this.transform.position;
-				
-				Vector3 t = temp.normalized;
+				Vector3 t = (this.GetComponent<Ship>().player.transform.position -
+						this.transform.position).normalized;
 				
 				// Tighter chase: at most 10 degrees of deviation, chosen again every 0.2 to 0.5 s.
 				t = Quaternion.Euler(0.0f, Random.Range(-10, 11), 0.0f) * t;
@@ -216,8 +209,7 @@ public class movingBehaviors : MonoBehaviour {
 				1 << LayerMask.NameToLayer("enemyShip"));
 			Vector3 v3 = Vector3.zero;
 			
-			int i = 0;
-			for (i = 0; i < overlapped.Length; i++) {
+			for (int i = 0; i < overlapped.Length; i++) {
 				if (overlapped[i].collider.GetComponent<Ship>() != null
 					&& overlapped[i].collider.GetComponent<Ship>().enemyType == 0) {
 					
@@ -242,10 +234,9 @@ public class movingBehaviors : MonoBehaviour {
 				1 << LayerMask.NameToLayer("enemyShip"));
 				if (overlapped.Length > 1) { //сам в себя попадет тоже
 					//найдем ближйший к нам корабль, кроме нашего типа.
-					int i = 0;
 					int minI = -1;
 					float minL = 0.0f;
-					for (i = 0; i < overlapped.Length; i++) {
+					for (int i = 0; i < overlapped.Length; i++) {
 						if (overlapped[i].collider != this.collider && this.GetComponent<Ship>().enemyType != overlapped[i].collider.GetComponent<Ship>().enemyType) {
 							if (minI == -1) {
 								minI = i;
@@ -311,9 +302,8 @@ public class movingBehaviors : MonoBehaviour {
 				// units apart.
 				v.x = -0.03f * transform.position.x;
 				
-				int i = 1;
 				float middleX = overlapped[0].transform.position.x;
-				for (i = 1; i < overlapped.Length; i++) {
+				for (int i = 1; i < overlapped.Length; i++) {
 					middleX += overlapped[i].transform.position.x;
 				}
 				middleX /= overlapped.Length;

@@ -62,8 +62,7 @@ public class music : MonoBehaviour {
 	
 	public void init() {
 		musicKeeper = new GameObject();
-		int i = 0;
-		for (i = 0; i < tracks.Length; i++) {
+		for (int i = 0; i < tracks.Length; i++) {
 			// Every track gets its own source on a single object placed at the camera, starting
 			// silent.
 			tracks[i] = (AudioSource)musicKeeper.AddComponent("AudioSource");

@@ -717,11 +717,11 @@ public class weapon {
 			// For the aimed weapons, r is replaced by a direction toward the target, so the
 			// muzzle's rotation only sets the start point.
 			if (targeting == 0) { //0-Straight
-				r = Quaternion.LookRotation(target.gameObject.transform.position - go.transform.position,new Vector3(0,1,0));
+				r = Quaternion.LookRotation(target.transform.position - go.transform.position,new Vector3(0,1,0));
 			}
 			
 			if (targeting == 1) { //1-Calc
-				float dist = (target.gameObject.transform.position - go.transform.position).magnitude;
+				float dist = (target.transform.position - go.transform.position).magnitude;
 				
 				// Lead aim: the target is shifted along its velocity by 6 * distance / projectile
 				// speed. A projectile speed of 0 at this level would divide by zero.
