@@ -971,16 +971,16 @@ public class gui {
 		fireOnOffTimer -= Time.deltaTime;
 		
 		if(levels.menuState == 1){//hud
-			float s, h;
+			float shieldFraction, hpFraction;
 			float energyFraction = playersShip.getEnergyFraction();
 			
-			s = playersShip.getShieldFraction();
-			h = playersShip.getHpFraction();
+			shieldFraction = playersShip.getShieldFraction();
+			hpFraction = playersShip.getHpFraction();
 			
 			// Bar widths track the fractions over 230 virtual pixels; a fraction of 0.5 gives 115.
 			barsRects[0].width = Mathf.RoundToInt(230 * energyFraction);
-			barsRects[1].width = Mathf.RoundToInt(230 * s);
-			barsRects[2].width = Mathf.RoundToInt(230 * h);
+			barsRects[1].width = Mathf.RoundToInt(230 * shieldFraction);
+			barsRects[2].width = Mathf.RoundToInt(230 * hpFraction);
 			
 			float pixelAccuracy = 1;
 			// Below full, the 9-slice borders are set to exactly fill the shrunk width, half on
@@ -995,7 +995,7 @@ public class gui {
 				style1.border.right =  16;
 			}
 			
-			if(s < pixelAccuracy){
+			if(shieldFraction < pixelAccuracy){
 				style2.border.left =   Mathf.RoundToInt(0.5f * barsRects[1].width);
 				style2.border.right =  Mathf.RoundToInt(barsRects[1].width) - style2.border.left;
 			}else{
@@ -1003,7 +1003,7 @@ public class gui {
 				style2.border.right =  16;
 			}
 			
-			if(h < pixelAccuracy){
+			if(hpFraction < pixelAccuracy){
 				style3.border.left =   Mathf.RoundToInt(0.5f * barsRects[2].width);
 				style3.border.right =  Mathf.RoundToInt(barsRects[2].width) - style3.border.left;
 			}else{

@@ -2405,17 +2405,17 @@ public class levels : MonoBehaviour {
 			
 		// Only colliders within 20 units of the origin are found. Anything farther out is not
 		// removed here.
-		Collider[] F = Physics.OverlapSphere(Vector3.zero,20f,layerBitmask);
+		Collider[] colliders = Physics.OverlapSphere(Vector3.zero,20f,layerBitmask);
 
-		for (int i=0;i<F.Length;i++){
+		for (int i=0;i<colliders.Length;i++){
 			// Colliders without a Ship component are skipped.
-			if (F[i].gameObject.GetComponent<Ship>()){
+			if (colliders[i].gameObject.GetComponent<Ship>()){
 				// Ships with a powerup value of 0 or more go back through weapons.takeThisBack.
 				// All others get predestroy(false).
-				if (F[i].gameObject.GetComponent<Ship>().powerup >= 0){		
-					weapons.takeThisBack(-1,F[i].gameObject, "powerup");
+				if (colliders[i].gameObject.GetComponent<Ship>().powerup >= 0){		
+					weapons.takeThisBack(-1,colliders[i].gameObject, "powerup");
 				}else {
-					F[i].gameObject.GetComponent<Ship>().predestroy(false);
+					colliders[i].gameObject.GetComponent<Ship>().predestroy(false);
 				}
 			}
 		}

@@ -11,7 +11,7 @@ public class movingBehaviors : MonoBehaviour {
 	public int store_wm = -1;
 	public int store_wl = -1;
 	public int store_wr = -1;
-	private int tempN = -1;
+	private int randomPattern = -1;
 	
 	int bossMoveState = 0;
 	int bossAttackState = 0;
@@ -24,7 +24,7 @@ public class movingBehaviors : MonoBehaviour {
 	
 	private float a = 3.0f, b = 3.0f, freq = 2.0f;
 	
-	private float tempN2 = -1;
+	private float advance = -1;
 	
 	/*
 	0 - прямо вверх
@@ -98,7 +98,7 @@ public class movingBehaviors : MonoBehaviour {
 	
 	void Start() {
 		isRandom = false;
-		tempN = Random.Range(0, 10);
+		randomPattern = Random.Range(0, 10);
 		timer = 0.0f;
 		subTimer = 0.0f;
 		
@@ -122,9 +122,9 @@ public class movingBehaviors : MonoBehaviour {
 			isRandom = true;
 		}
 		if (isRandom) {
-			n = tempN;
+			n = randomPattern;
 			if (Random.Range(0, 250) == 50) {
-				tempN = Random.Range(0, 10);
+				randomPattern = Random.Range(0, 10);
 			}
 		}
 		
@@ -279,18 +279,18 @@ public class movingBehaviors : MonoBehaviour {
 			v.x = -0.01f * transform.position.x;
 			
 			if (subTimer <= 0.0f) {
-				if (tempN2 <= 0.0f) {
-					// tempN2 alternates between about 3 (backing up) and about -1 (advancing)
-					// every 2.6 to 3.4 s.
-					tempN2 = 3 + Random.Range(-0.3f, 0.2f);
+				if (advance <= 0.0f) {
+					// advance alternates between about 3 (moving down toward the player) and about -1
+					// (backing up) every 2.6 to 3.4 s.
+					advance = 3 + Random.Range(-0.3f, 0.2f);
 				}
 				else {
-					tempN2 = -1 + Random.Range(-0.1f, 0.1f);
+					advance = -1 + Random.Range(-0.1f, 0.1f);
 				}
 				
 				subTimer = 2.6f + Random.Range(0.0f, 0.8f);
 			}
-			v.z = -0.05f * tempN2;
+			v.z = -0.05f * advance;
 			
 			Collider[] overlapped = Physics.OverlapSphere(transform.position + new Vector3(0, 0, -7.0f), 6.0f,
 				1 << LayerMask.NameToLayer("playerProjectile")
