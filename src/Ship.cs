@@ -568,7 +568,7 @@ public class Ship : MonoBehaviour {
 			}
 
 		// movingBehaviors receives the final weapons and speed, after the optional speed override
-		// on line 533.
+		// above.
 		if (behN == 12 || behaving == 13 || behaving == 14) {
 				GetComponent<movingBehaviors>().saveWeapons(weapon_main, weapon_left, weapon_right, moveSpeed);
 		}

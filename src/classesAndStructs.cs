@@ -8,6 +8,3 @@ struct cutsceneStruct{
 		public int portraitLeft, portraitRight;
 		public string goButton;
 }
-
-class PlaceholderType{
-}
