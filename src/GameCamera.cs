@@ -67,15 +67,15 @@ public class GameCamera : MonoBehaviour {
 	}
 	
 	void updateScreen(){
-		float h=720f;
-		float w=1280f;
+		float w=720f;
+		float h=1280f;
 	
 		int size=10;
 	
 		//portrait orientation
-		float desiredRatio=w/h;
-		// The ratio is height over width while the target is 1280/720, so the letterbox assumes a
-		// portrait screen; e.g. 1920x1080 gives 1.78 against 1.78 and a full viewport.
+		float desiredRatio=h/w;
+		// Both ratios are height over width, so the letterbox assumes a portrait screen; e.g. a
+		// 1080x1920 screen gives 1.78 against 1.78 and a full viewport.
 		float currentRatio=(float)Screen.height/Screen.width;
 	
 		Camera.main.orthographicSize=size;
